@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace TelsaVio
 {
-	public class RegIntConv
+	public partial class RegIntConv
 	{
 		private RegIntConv()
 		{

@@ -1,6 +1,6 @@
 namespace TelsaVio;
 
-public class RegIntConv
+public partial class RegIntConv
 {
     /// <summary>
     /// The private constructor prevents instances.

@@ -7,7 +7,7 @@ namespace TelsaVio
 	/// Only the private constructor is shown here; setNameValue, called from the form, is defined
 	/// elsewhere in this partial class.
 	/// </summary>
-	public class RegIntConv
+	public partial class RegIntConv
 	{
 		private RegIntConv()
 		{		// constructor blocked since static class

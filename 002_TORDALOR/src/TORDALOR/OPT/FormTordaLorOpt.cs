@@ -324,17 +324,17 @@ public class FormTordaLorOpt : Form
       uint theGuiLayoutType;
       uint theGuiLayoutIndex;
 
-      hKey = RegKeyConv.OpenKeyForUpdate(RegKeyConv.HKEY_LOCAL_MACHINE,
+      hKey = RegKeyConv.OpenKeyForUpdate(RegistryConstants.HKLM,
                                                   userOptionRegKey);
       // If the key cannot be opened, it is created and then opened again, so the values below go
       // into a fresh key.
       if ( hKey == 0 )
       {
-         hKey = RegKeyConv.CreateKey( RegKeyConv.HKEY_LOCAL_MACHINE,
+         hKey = RegKeyConv.CreateKey( RegistryConstants.HKLM,
                                          userOptionRegKey , 
                                          "REG_DWORD" );
          RegKeyConv.CloseKey(hKey);
-         hKey = RegKeyConv.OpenKey( RegKeyConv.HKEY_LOCAL_MACHINE,
+         hKey = RegKeyConv.OpenKey( RegistryConstants.HKLM,
                                          userOptionRegKey );
       }
       
@@ -372,7 +372,7 @@ public class FormTordaLorOpt : Form
       uint tordalorLayoutForGui;
       // The stored layout value depends on both the type and the language. Load treats the result
       // as standard when it is 1000 or above.
-      tordalorLayoutForGui = FenvoVexLayouts.lookupLayout ((int) theGuiLayoutType,
+      tordalorLayoutForGui = FenvoVexLayouts.lookup ((int) theGuiLayoutType,
                                                    (int) theGuiLayoutIndex );
       RegIntConv.setNameValue(hKey, PaletteRegistry.nameLAYOUT, (int) tordalorLayoutForGui ); 
       
@@ -424,7 +424,7 @@ public class FormTordaLorOpt : Form
       
       uint hlangGui;
       
-      hKey = (uint) RegKeyConv.OpenKey( RegKeyConv.HKEY_LOCAL_MACHINE,
+      hKey = (uint) RegKeyConv.OpenKey( RegistryConstants.HKLM,
                                             userOptionRegKey );
              
       hlangGui = (uint) RegIntConv.getValue(hKey, PaletteRegistry.nameLANGGUI );
@@ -485,7 +485,7 @@ public class FormTordaLorOpt : Form
       PaletteString.switchToResourceBundle(_langGui);
       
       uint hKey;
-      hKey = (uint) RegKeyConv.OpenKey( RegKeyConv.HKEY_LOCAL_MACHINE,
+      hKey = (uint) RegKeyConv.OpenKey( RegistryConstants.HKLM,
                                             userOptionRegKey );
       // Defaults when no options are stored: standard layout (1000), language id 1 for both layout
       // and shortcuts, normal size, intro key on.
@@ -1651,7 +1651,7 @@ public class FormTordaLorOpt : Form
       if ( Environment.OSVersion.Platform == PlatformID.WinCE )
       {
          uint hKey;
-         hKey = RegKeyConv.OpenKeyForUpdate( RegKeyConv.HKEY_LOCAL_MACHINE, userStatisticsRegKey );
+         hKey = RegKeyConv.OpenKeyForUpdate( RegistryConstants.HKLM, userStatisticsRegKey );
          if ( hKey != 0 )
          {
             RegIntConv.setNameValue(hKey, PaletteRegistry.nameOPTIONSFORCEINTRO,1);
