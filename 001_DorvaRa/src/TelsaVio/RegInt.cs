@@ -59,7 +59,7 @@ namespace TelsaVio
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
 				tReturnValue = RegOpenKeyExCE1(hKey, lpSubKey, ulOptions, samDesired, ref phkResult);
-			} else if( Registry.osInfo.Platform == PlatformID.Win32NT ) {
+			} else if( Registry.osInfo.Platform == PlatformID.Win32NT || Registry.osInfo.Platform == PlatformID.Unix ) {
 				// WindowsNT
 				tReturnValue = RegOpenKeyExNT(hKey, lpSubKey, ulOptions, samDesired, ref phkResult);
 			} else {
@@ -106,7 +106,7 @@ namespace TelsaVio
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
 				tReturnValue = RegQueryValueExCE1(hKey, lpValueName, lpReserved, ref pdwType, pvData, ref pcbData);
-			} else if( Registry.osInfo.Platform == PlatformID.Win32NT ) {
+			} else if( Registry.osInfo.Platform == PlatformID.Win32NT || Registry.osInfo.Platform == PlatformID.Unix ) {
 				// WindowsNT
 				tReturnValue = RegQueryValueExNT(hKey, lpValueName, lpReserved, ref pdwType, pvData, ref pcbData);
 			} else {
@@ -132,7 +132,7 @@ namespace TelsaVio
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
 				tReturnValue = RegCloseKeyCE1(hKey);
-			} else if( Registry.osInfo.Platform == PlatformID.Win32NT ) {
+			} else if( Registry.osInfo.Platform == PlatformID.Win32NT || Registry.osInfo.Platform == PlatformID.Unix ) {
 				// WindowsNT
 				tReturnValue = RegCloseKeyNT(hKey);
 			} else {
@@ -182,7 +182,7 @@ namespace TelsaVio
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
 				tReturnValue = RegCreateKeyExCE1(hKey, lpSubKey, Reserved, lpClass, dwOptions, samDesired, lpSecurityAttributes, ref phkResult, ref lpdwDisposition);
-			} else if( Registry.osInfo.Platform == PlatformID.Win32NT ) {
+			} else if( Registry.osInfo.Platform == PlatformID.Win32NT || Registry.osInfo.Platform == PlatformID.Unix ) {
 				// WindowsNT
 				tReturnValue = RegCreateKeyExNT(hKey, lpSubKey, Reserved, lpClass, dwOptions, samDesired, lpSecurityAttributes, ref phkResult, ref lpdwDisposition);
 			} else {
@@ -227,7 +227,7 @@ namespace TelsaVio
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
 				tReturnValue = RegSetValueExCE1(hKey, lpValueName, Reserved, dwType, lpData, cbData);
-			} else if( Registry.osInfo.Platform == PlatformID.Win32NT ) {
+			} else if( Registry.osInfo.Platform == PlatformID.Win32NT || Registry.osInfo.Platform == PlatformID.Unix ) {
 				// WindowsNT
 				tReturnValue = RegSetValueExNT(hKey, lpValueName, Reserved, dwType, lpData, cbData);
 			} else {

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace TelsaVio {
 	
 	/// <summary>
-	/// Routes each registry call to coredll on Windows CE or Advapi32 on Windows NT; any other
-	/// platform shows a message box and returns 0x40000000.
+	/// Routes each registry call to coredll on Windows CE or Advapi32 on Windows NT and Unix (where
+	/// stubs/ stands in for it); any other platform shows a message box and returns 0x40000000.
 	/// </summary>
 	public class Registry {
 		private Registry() {} // block constructor since class is static
@@ -49,7 +49,7 @@ namespace TelsaVio {
 		public static uint RegOpenKeyEx(uint hKey, string lpSubKey, uint ulOptions, uint samDesired, ref uint phkResult) {
 			if (osInfo.Platform == PlatformID.WinCE) {
 				return RegOpenKeyExCE1(hKey, lpSubKey, ulOptions, samDesired, ref phkResult);
-			} else if (osInfo.Platform == PlatformID.Win32NT) {
+			} else if (osInfo.Platform == PlatformID.Win32NT || osInfo.Platform == PlatformID.Unix) {
 				return RegOpenKeyExNT(hKey, lpSubKey, ulOptions, samDesired, ref phkResult);
 			} else { 
 				System.Windows.Forms.MessageBox.Show("Function RegOpenKeyEx not implemented on\nosInfo.Platform#"+osInfo.Platform+"#osInfo.Version#"+osInfo.Version+"#");
@@ -66,7 +66,7 @@ namespace TelsaVio {
 		public static unsafe int RegQueryValueEx(uint hKey, string lpValueName, uint lpReserved, ref int pdwType, byte *pvData, ref int pcbData) {
 			if (osInfo.Platform == PlatformID.WinCE) {
 				return RegQueryValueExCE1(hKey, lpValueName, lpReserved, ref pdwType,  pvData, ref pcbData);
-			} else if (osInfo.Platform == PlatformID.Win32NT) {
+			} else if (osInfo.Platform == PlatformID.Win32NT || osInfo.Platform == PlatformID.Unix) {
 				return RegQueryValueExNT(hKey, lpValueName, lpReserved, ref pdwType,  pvData, ref pcbData);
 			} else { 
 				System.Windows.Forms.MessageBox.Show("Function RegQueryValueEx not implemented on\nosInfo.Platform#"+osInfo.Platform+"#osInfo.Version#"+osInfo.Version+"#");
@@ -77,7 +77,7 @@ namespace TelsaVio {
 		public static int RegCloseKey(uint hKey) {
 			if (osInfo.Platform == PlatformID.WinCE) {
 				return RegCloseKeyCE1(hKey);
-			} else if (osInfo.Platform == PlatformID.Win32NT) {
+			} else if (osInfo.Platform == PlatformID.Win32NT || osInfo.Platform == PlatformID.Unix) {
 				return RegCloseKeyNT(hKey);
 			} else { 
 				System.Windows.Forms.MessageBox.Show("Function RegCloseKey not implemented on\nosInfo.Platform#"+osInfo.Platform+"#osInfo.Version#"+osInfo.Version+"#");
@@ -93,7 +93,7 @@ namespace TelsaVio {
 			// static consts in RegistryConstants.cs
 			if (osInfo.Platform == PlatformID.WinCE) {
 				return RegCreateKeyExCE1(hKey, lpSubKey, Reserved, lpClass, dwOptions, samDesired, lpSecurityAttributes, ref phkResult, ref lpdwDisposition);
-			} else if (osInfo.Platform == PlatformID.Win32NT) {
+			} else if (osInfo.Platform == PlatformID.Win32NT || osInfo.Platform == PlatformID.Unix) {
 				return RegCreateKeyExNT(hKey, lpSubKey, Reserved, lpClass, dwOptions, samDesired, lpSecurityAttributes, ref phkResult, ref lpdwDisposition);
 			} else { 
 				System.Windows.Forms.MessageBox.Show("Function RegCreateKeyEx not implemented on\nosInfo.Platform#"+osInfo.Platform+"#osInfo.Version#"+osInfo.Version+"#");
@@ -108,7 +108,7 @@ namespace TelsaVio {
 		public static unsafe int RegSetValueEx(uint hKey, string lpValueName, int Reserved, int dwType, byte *lpData, int cbData) {
 			if (osInfo.Platform == PlatformID.WinCE) {
 				return RegSetValueExCE1(hKey, lpValueName, Reserved, dwType, lpData, cbData);
-			} else if (osInfo.Platform == PlatformID.Win32NT) {
+			} else if (osInfo.Platform == PlatformID.Win32NT || osInfo.Platform == PlatformID.Unix) {
 				return RegSetValueExNT(hKey, lpValueName, Reserved, dwType, lpData, cbData);
 			} else { 
 				System.Windows.Forms.MessageBox.Show("Function RegSetValueEx not implemented on\nosInfo.Platform#"+osInfo.Platform+"#osInfo.Version#"+osInfo.Version+"#");
