@@ -334,7 +334,7 @@ public class FormTordaLorOpt : Form
                                          userOptionRegKey , 
                                          "REG_DWORD" );
          RegKeyConv.CloseKey(hKey);
-         hKey = RegKeyConv.OpenKey( RegistryConstants.HKLM,
+         hKey = RegKeyConv.OpenKeyForUpdate( RegistryConstants.HKLM,
                                          userOptionRegKey );
       }
       
