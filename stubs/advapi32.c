@@ -218,6 +218,20 @@ static uint32_t new_handle(char *path, uint32_t access)
   return HANDLE_BASE + (uint32_t) i;
 }
 
+/* The key path of an opened handle that holds the right, with the file loaded. */
+static int32_t open_path(uint32_t hKey, uint32_t right, char **path)
+{
+  uint32_t access;
+  *path = resolve(hKey, NULL, &access);
+  if (!*path) return ERROR_INVALID_HANDLE;
+  if (!(access & right)) {
+    free(*path);
+    return ERROR_ACCESS_DENIED;
+  }
+  load();
+  return ERROR_SUCCESS;
+}
+
 uint32_t RegOpenKeyEx(uint32_t hKey, const char *lpSubKey, uint32_t ulOptions, uint32_t samDesired, uint32_t *phkResult)
 {
   uint32_t access;
@@ -253,14 +267,9 @@ int32_t RegCreateKeyEx(uint32_t hKey, const char *lpSubKey, int32_t Reserved, co
 int32_t RegQueryValueEx(uint32_t hKey, const char *lpValueName, uint32_t lpReserved, int32_t *lpType,
                         unsigned char *lpData, int32_t *lpcbData)
 {
-  uint32_t access;
-  char *path = resolve(hKey, NULL, &access);
-  if (!path) return ERROR_INVALID_HANDLE;
-  if (!(access & KEY_QUERY_VALUE)) {
-    free(path);
-    return ERROR_ACCESS_DENIED;
-  }
-  load();
+  char *path;
+  int32_t status = open_path(hKey, KEY_QUERY_VALUE, &path);
+  if (status != ERROR_SUCCESS) return status;
   key_t_ *key = find_key(path);
   free(path);
   value_t *value = key ? find_value(key, lpValueName ? lpValueName : "") : NULL;
@@ -277,14 +286,9 @@ int32_t RegQueryValueEx(uint32_t hKey, const char *lpValueName, uint32_t lpReser
 int32_t RegSetValueEx(uint32_t hKey, const char *lpValueName, int32_t Reserved, int32_t dwType,
                       const unsigned char *lpData, int32_t cbData)
 {
-  uint32_t access;
-  char *path = resolve(hKey, NULL, &access);
-  if (!path) return ERROR_INVALID_HANDLE;
-  if (!(access & KEY_SET_VALUE)) {
-    free(path);
-    return ERROR_ACCESS_DENIED;
-  }
-  load();
+  char *path;
+  int32_t status = open_path(hKey, KEY_SET_VALUE, &path);
+  if (status != ERROR_SUCCESS) return status;
   key_t_ *key = find_key(path);
   if (!key) key = add_key(path);
   free(path);
