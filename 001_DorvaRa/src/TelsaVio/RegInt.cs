@@ -50,11 +50,11 @@ namespace TelsaVio
 			uint samDesired, 
 			ref uint phkResult		
 		) {
-			// This value is returned unchanged only when the platform is neither CE nor NT, after
+			// This value is returned unchanged only when the platform is neither CE, NT nor Unix, after
 			// the message box has been shown. Callers can tell that case apart from a native
 			// result only by this exact number.
 			uint tReturnValue = 1073741824;
-			// WinCE calls resolve to coredll.dll and NT calls to Advapi32.dll. Only the branch
+			// WinCE calls resolve to coredll.dll and NT and Unix calls to Advapi32.dll. Only the branch
 			// that runs loads its library, so the other DLL never has to exist on the device.
 			if( Registry.osInfo.Platform == PlatformID.WinCE ) {
 				// WindowsCE
