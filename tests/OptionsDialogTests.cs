@@ -86,16 +86,18 @@ public class OptionsDialogTests
         });
     }
 
-    [Fact]
-    public void ALanguageWithoutSmartLayoutTakesTheId0Entry()
+    [Fact] // O2, and O3 for its choice
+    public void ALanguageWithoutSmartLayoutTakesEnglish()
     {
         using var registry = new RegistryFile();
         Run(typeof(FormTordaLorOpt), f =>
         {
             Standard(f).SelectedIndex = 2; // Русский
             Combo(f, "comboBoxTordaLorLayoutType").SelectedIndex = 1;
-            Assert.Equal(6, Smart(f).SelectedIndex);
+            Assert.Equal(0, Smart(f).SelectedIndex);
         });
+        Assert.Equal(2u, registry.Value(RegistryFile.Options, "OptLayoutLang"));
+        Assert.Equal(FenvoVexLayouts.TORDALOR_LAYOUT_ENG, registry.Value(RegistryFile.Options, "TordaLorLayout"));
     }
 
     [Fact] // O3, then O1 with the stored options

@@ -189,7 +189,7 @@ public class FormTordaLorOpt : Form
          {
             uint idLanguageComboBoxTordaLorLanguageLayoutStandard;
             int  indexLanguageComboBoxTordaLorLanguageLayoutSmart;
-            const uint idLayoutEnglishInIndex0 = 0;
+            const uint idLayoutEnglishInIndex0 = 2;
          
             idLanguageComboBoxTordaLorLanguageLayoutStandard =
                      comboBoxTordaLorLanguageLayoutStandardIDs
@@ -200,8 +200,8 @@ public class FormTordaLorOpt : Form
                         (comboBoxTordaLorLanguageLayoutSmartIDs,
                          idLanguageComboBoxTordaLorLanguageLayoutStandard );
                      
-            // If the language has no smart layout, the lookup is repeated with id 0. In the smart
-            // list, id 0 sits at the separator entry.
+            // If the language has no smart layout, the lookup is repeated with English (id 2), which
+            // stands at index 0 of the smart list.
             if ( indexLanguageComboBoxTordaLorLanguageLayoutSmart == -1 )
             {
                indexLanguageComboBoxTordaLorLanguageLayoutSmart =
