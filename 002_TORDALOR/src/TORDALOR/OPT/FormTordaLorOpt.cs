@@ -244,7 +244,9 @@ public class FormTordaLorOpt : Form
       {
          comboBoxLAYOUT_SIZE.SelectedIndex = 0;
       }
-      comboBoxLAYOUT_SIZE.Enabled = ! isStandardLayoutSelected ;
+      // As at load, a square screen keeps the finger size off.
+      comboBoxLAYOUT_SIZE.Enabled = ! isStandardLayoutSelected &&
+                     ( Screen.PrimaryScreen.Bounds.Width != Screen.PrimaryScreen.Bounds.Height );
    }
 
    /// <summary>
